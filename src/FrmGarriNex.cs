@@ -33,6 +33,7 @@ namespace Obsalin
             Session = File.Exists(SessionFile)
                 ? JsonConvert.DeserializeObject<AppSession>(File.ReadAllText(SessionFile))
                 : new AppSession("", "", new AppSettings());
+            Session.IsProcessing = false;
             Result.Datas.AddRange(Session.Results);
             Session.SetData(Result.Datas, Session.Logs);
             Result.RefreshDatas();

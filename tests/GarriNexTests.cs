@@ -73,7 +73,7 @@ namespace Obsalin.Tests
             Profile(101, "+84901");
             Profile(103, null);
             Profile(104, "+84904");
-            var form = Open(s => { AddTargets(s, 101, 102, 103, 104); s.Cfg.IsSaveOnlyHasPhone = true; });
+            var form = Open(s => { AddTargets(s, 101, 102, 103, 104); s.Cfg.IsSaveOnlyHasPhone = true; s.IsProcessing = true; });
 
             form.BtnProses.PerformClick();
             Assert.Equal("Stop", form.BtnProses.Text);
