@@ -1,6 +1,4 @@
-using Newtonsoft.Json;
 using System.Diagnostics;
-using System.Windows.Forms;
 
 namespace Obsalin
 {

@@ -1,13 +1,9 @@
 #pragma warning disable IdentifierTypo // Allow misspelled identifier
 
-using AngleSharp.Text;
 using Microsoft.Web.WebView2.Core;
 using MiniExcelLibs;
 using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
-using Obsalin;
 using Obsalin.Shared;
-using Sunny.UI;
 using System;
 using System.Configuration;
 using System.IO;
