@@ -121,12 +121,12 @@ namespace Obsalin
             Session.ListIds.Clear();
             Result.Datas.Clear();
             Result.RefreshDatas();
-            ShowBtnContinue();
+            SetProcessStarted();
         }
 
         private void BtnContinue_Click(object sender, EventArgs e)
         {
-            ShowBtnContinue();
+            SetProcessStarted();
         }
 
         private void BtnOtherOptions_Click(object sender, EventArgs e)
@@ -179,7 +179,7 @@ namespace Obsalin
             Session.LastUpdate = DateTime.UtcNow;
             SaveSession(false);
         }
-        void ShowBtnContinue()
+        void SetProcessStarted()
         {
             BtnContinue.Visible = false;
 
